@@ -11,14 +11,14 @@ public class Resolution : MonoBehaviour
 		// Use this for initialization
 		void Start ()
 		{
-			int AspectRatio = Screen.currentResolution.width/Screen.currentResolution.height;
+			float AspectRatio = (float)Screen.currentResolution.width/Screen.currentResolution.height;
 			if(AspectRatio >= 1.0f )
 			{
 				Cam1.aspect = AspectRatio;
 			}
 			else
 			{
-				Cam1.aspect = (float)(Screen.currentResolution.height/Screen.currentResolution.width); 
+				Cam1.aspect = (float)Screen.currentResolution.height/Screen.currentResolution.width; 
 			}	
 		}
 	}

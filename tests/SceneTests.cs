@@ -38,6 +38,16 @@ public class MenuTests
 		Play.Find<ApplicationManager>().Quit();
 		Assert.True(PlayerLoop.quit);
 	}
+
+	[Theory]
+	[InlineData(1920, 1080)]
+	[InlineData(1080, 1920)]
+	public void ResolutionSetsTheCameraAspect(int width, int height)
+	{
+		Screen.currentResolution = new UnityEngine.Resolution { width = width, height = height };
+		Play.Fresh(0);
+		Assert.Equal(1920f / 1080f, Play.Find<Camera>().aspect, 3);
+	}
 }
 
 public class WaveTests
