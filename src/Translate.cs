@@ -53,7 +53,7 @@ public class Translate
                 sb.Append("D-Pad/Gamepad\nPulse las teclas de flecha botón para cambiar.\nPulse el centro o el botón 'A' para poner en marcha.");
                 break;
             case "Russian":
-                sb.Append("D-Pad/Gamepad\nDrücken Sie die Pfeilschlüssel, Knopf zu ändern.\nНажмите на центр или 'A' кнопку для запуска.");
+                sb.Append("D-Pad/Gamepad\nНажмите клавиши со стрелками, чтобы сменить кнопку.\nНажмите на центр или 'A' кнопку для запуска.");
                 break;
             case "Japanese":
                 sb.Append("D-Pad/Gamepad\n矢印キーを押してボタンを変更する.\nセンターまたは「A」ボタンを押して起動します.");
