@@ -49,8 +49,8 @@ public class GameController : MonoBehaviour
 
 	void Start()
 	{
-		// lanDau is set true on every scene start; GameOver and Escape clear it before leaving.
-		PlayerController.lanDau=true; 
+		// keepWeapon is set true on every scene start; GameOver and Escape clear it before leaving.
+		PlayerController.keepWeapon=true; 
 		restart = false;
 		Over = false;
 		restartText.text = string.Empty;
@@ -98,7 +98,7 @@ public class GameController : MonoBehaviour
 					PlayerPrefs.Save();
 				}
 				firstState=false;
-				PlayerController.lanDau=false;
+				PlayerController.keepWeapon=false;
 			Application.LoadLevel("android_ui");
 			}
 			Screen.fullScreen = false;
@@ -328,14 +328,14 @@ public class GameController : MonoBehaviour
 		
 			destroy = 0;
 			// per keeps its value from the last scored wave. Every fourth level (4, 8, 12...)
-			// reached by passing loads scene index 2 with lanDau set.
+			// reached by passing loads scene index 2 with keepWeapon set.
 			if(per>=95)
 			{
 					int some;
 					some = lev%4;
 					if(some==0)
 					{
-						PlayerController.lanDau=true;
+						PlayerController.keepWeapon=true;
 						Application.LoadLevel(2);
 						yield return new WaitForSeconds(1f);
 					}
@@ -394,7 +394,7 @@ public class GameController : MonoBehaviour
 					gameOverText.text = @changeLanguage.TranslateGameOver();
 					Over = true;
 					firstState=false;
-				PlayerController.lanDau=false;
+				PlayerController.keepWeapon=false;
 					
 				}
 				
@@ -1022,7 +1022,7 @@ public class GameController : MonoBehaviour
 						}
 				
 				firstState=false;
-				PlayerController.lanDau=false;
+				PlayerController.keepWeapon=false;
 				
 				
 							break;

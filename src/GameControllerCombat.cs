@@ -41,9 +41,9 @@ public class GameControllerCombat : MonoBehaviour
 	/// </summary>
 	void Start ()      
 	{
-		// While lanDau is true, PlayerController.Start keeps the current weapon instead of picking
+		// While keepWeapon is true, PlayerController.Start keeps the current weapon instead of picking
 		// a random one.
-		PlayerController.lanDau = true;
+		PlayerController.keepWeapon = true;
 		toLeave = false;
 		restartText.text = string.Empty;
 		gameOverText.text = string.Empty;
@@ -69,7 +69,7 @@ public class GameControllerCombat : MonoBehaviour
 
 	void  Update()
 	{
-		// The high score is written only when beaten. Clearing lanDau makes the next ship pick a
+		// The high score is written only when beaten. Clearing keepWeapon makes the next ship pick a
 		// new weapon.
 		if (Input.GetKeyDown (KeyCode.Escape))
 		{
@@ -80,7 +80,7 @@ public class GameControllerCombat : MonoBehaviour
                 PlayerPrefs.Save();
             }
             GameController.firstState = false;
-            PlayerController.lanDau = false;
+            PlayerController.keepWeapon = false;
 
             Application.LoadLevel (0);
 		}
@@ -163,7 +163,7 @@ public class GameControllerCombat : MonoBehaviour
 
             gameOverText.text = changeLanguage.TranslateGameOver();
             GameController.firstState = false;
-            PlayerController.lanDau = false;
+            PlayerController.keepWeapon = false;
 
             Application.LoadLevel (0);
 

@@ -19,7 +19,7 @@ public class PlayerController : MonoBehaviour
     public GameObject[] shot;
 	public Transform[]  shotSpawn;
     //bien ngau nhien
-    static int someNumber = 0;
+    static int weaponNumber = 0;
 
     /// <summary>
     /// Fire1 only starts a volley once fireRate seconds have passed since the last one; fireRate
@@ -33,7 +33,7 @@ public class PlayerController : MonoBehaviour
 	
 	public Renderer  firstRender; 
 	public Renderer  secondRender; 
-    public static bool lanDau;
+    public static bool keepWeapon;
     void Update ()
 	{
 		if (Input.GetButton("Fire1") && Time.time > nextFire)
@@ -43,17 +43,17 @@ public class PlayerController : MonoBehaviour
 
             //vu khi tao trong bộ sưu tập
             shotSpawn[0].rotation = Quaternion.identity;
-            Instantiate(shot[someNumber], shotSpawn[0].position, shotSpawn[0].rotation);
+            Instantiate(shot[weaponNumber], shotSpawn[0].position, shotSpawn[0].rotation);
 
 			// From level 17 two extra shots fan out at −10 and +10 degrees, so shotSpawn needs
 			// three entries.
 			if(GameController.lev >= 17)
 			{
 				shotSpawn[1].rotation =  Quaternion.Euler(0, -10, 0);
-				Instantiate(shot[someNumber], shotSpawn[1].position, shotSpawn[1].rotation);
+				Instantiate(shot[weaponNumber], shotSpawn[1].position, shotSpawn[1].rotation);
 
 				shotSpawn[2].rotation =  Quaternion.Euler(0, 10, 0);
-				Instantiate(shot[someNumber], shotSpawn[2].position, shotSpawn[2].rotation);
+				Instantiate(shot[weaponNumber], shotSpawn[2].position, shotSpawn[2].rotation);
 			}
 			GetComponent<AudioSource>().Play();
 		}
@@ -101,23 +101,23 @@ public class PlayerController : MonoBehaviour
 	}
 
     /// <summary>
-    /// someNumber is static, so respawned clones keep the weapon unless lanDau is false.
+    /// weaponNumber is static, so respawned clones keep the weapon unless keepWeapon is false.
     /// </summary>
     void Start()
     {
        
-        if (!lanDau)
+        if (!keepWeapon)
         {
-            someNumber = Random.Range(0, shot.Length);
+            weaponNumber = Random.Range(0, shot.Length);
         }
-        StartCoroutine(rigid());
+        StartCoroutine(SpawnProtection());
     }
 
     /// <summary>
     /// Spawn protection: no collisions for 5.7 seconds, shown with a transparent shader for the
     /// first 5. Shader.Find returns null if the shader is not in the build.
     /// </summary>
-    IEnumerator rigid()
+    IEnumerator SpawnProtection()
     {
         GetComponent<Rigidbody>().detectCollisions = false;
 

@@ -30,7 +30,7 @@ static class Play
 		Input.touches.Clear();
 		PlayerLoop.quit = false;
 		Application.systemLanguage = SystemLanguage.English;
-		PlayerController.lanDau = false;
+		PlayerController.keepWeapon = false;
 		GameController.firstState = level > 1;
 		GameController.lev = level;
 		GameController.score = score;
