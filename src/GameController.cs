@@ -31,12 +31,12 @@ public class GameController : MonoBehaviour
 
 		public static bool firstState;
 	private int destroy;
-	private int temp;
-	private int templow;
-	private float skip;
-	private float skips=2f;
+	private int hazardMax;
+	private int hazardMin;
+	private float restartTime;
+	private float restartDelay=2f;
 	private bool once;
-	private float nho;
+	private float respawnTime;
 	
 		
 		private  int highScore;
@@ -104,15 +104,15 @@ public class GameController : MonoBehaviour
 			Screen.fullScreen = false;
 			if (restart==true)
 		{
-			if (Time.time > skip)
+			if (Time.time > restartTime)
 			{
 					Application.LoadLevel("android_ui");
 				}
 				
 		}
 			// GameOver is ignored while once is true. This clears it 4 seconds after the last
-			// respawn (nho), giving a window where repeated hits cost only one ship.
-			if(Time.time-nho > 4.0f)
+			// respawn, giving a window where repeated hits cost only one ship.
+			if(Time.time-respawnTime > 4.0f)
 			{
 				once=false;
 			}
@@ -129,9 +129,9 @@ public class GameController : MonoBehaviour
 					break;
 				}
 
-				// Must run before indexing hazards: it sets randomNumber to Random.Range(templow,
-				// temp), whose int upper bound is exclusive, so hazards needs at least temp
-				// entries (up to 10) or the index throws.
+				// Must run before indexing hazards: it sets randomNumber to Random.Range(hazardMin,
+				// hazardMax), whose int upper bound is exclusive, so hazards needs at least
+				// hazardMax entries (up to 10) or the index throws.
 				GameObjSceneControl();
 
 				// randomNumber was just set by GameObjSceneControl for the current level, so the
@@ -153,11 +153,11 @@ public class GameController : MonoBehaviour
 		
 		
 			// Game over detected at wave end: restart lets Update send the player back to the menu
-			// once skip (now + skips seconds) has passed.
+			// once restartTime (now + restartDelay seconds) has passed.
 			if(Over==true)
 			{
 				restart=true;
-				skip = skips + Time.time;
+				restartTime = restartDelay + Time.time;
 				break;
 			}
 			
@@ -255,65 +255,62 @@ public class GameController : MonoBehaviour
 				}
 				else
 				{
-						// This local shadows the field temp, which holds the hazard index upper
-						// bound; only the shortfall to 95% is stored here.
-						double temp;
-						temp = 95d-per;
+						double shortfall = 95d-per;
 						if(Application.systemLanguage.ToString()=="Vietnamese")
 						{
-							gameOverText.text = "Hủy hoại: " +per.ToString("n0")+"%. "+ "Cần: "+temp.ToString("n0")+"% thêm.\n" + "Hủy hoại thêm! "+ "Không đổi Level.";
+							gameOverText.text = "Hủy hoại: " +per.ToString("n0")+"%. "+ "Cần: "+shortfall.ToString("n0")+"% thêm.\n" + "Hủy hoại thêm! "+ "Không đổi Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="ChineseSimplified")
 						{
-							gameOverText.text = "毁灭：" +per.ToString("n0")+"%. "+ "需要： "+temp.ToString("n0")+"% 更多。\n" + "摧毁更多！"+ "相同 Level.";
+							gameOverText.text = "毁灭：" +per.ToString("n0")+"%. "+ "需要： "+shortfall.ToString("n0")+"% 更多。\n" + "摧毁更多！"+ "相同 Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="ChineseTraditional")
 						{
-							gameOverText.text = "毀滅：" +per.ToString("n0")+"%. "+ "需要： "+temp.ToString("n0")+"% 更多。\n" + "摧毀更多！"+ "相同 Level.";
+							gameOverText.text = "毀滅：" +per.ToString("n0")+"%. "+ "需要： "+shortfall.ToString("n0")+"% 更多。\n" + "摧毀更多！"+ "相同 Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="Chinese")
 						{
-							gameOverText.text = "毀滅：" +per.ToString("n0")+"%. "+ "需要： "+temp.ToString("n0")+"% 更多。\n" + "摧毀更多！"+ "相同 Level.";
+							gameOverText.text = "毀滅：" +per.ToString("n0")+"%. "+ "需要： "+shortfall.ToString("n0")+"% 更多。\n" + "摧毀更多！"+ "相同 Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="Arabic")
 						{
-							gameOverText.text = "تدمير: " +per.ToString("n0")+"%. "+ "بحاجة إلى: "+temp.ToString("n0")+"% أكثر من.\n" + "تدمير أكثر! "+ "نفسه Level.";
+							gameOverText.text = "تدمير: " +per.ToString("n0")+"%. "+ "بحاجة إلى: "+shortfall.ToString("n0")+"% أكثر من.\n" + "تدمير أكثر! "+ "نفسه Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="Japanese")
 						{
-							gameOverText.text = "破壊：" +per.ToString("n0")+"%. "+ "必要： "+temp.ToString("n0")+"% もっと。\n" + "もっと破壊する！"+ "同じ Level.";
+							gameOverText.text = "破壊：" +per.ToString("n0")+"%. "+ "必要： "+shortfall.ToString("n0")+"% もっと。\n" + "もっと破壊する！"+ "同じ Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="French")
 						{
-							gameOverText.text = "Détruire: " +per.ToString("n0")+"%. "+ "Nécessiter: "+temp.ToString("n0")+"% plus.\n" + "Détruisez plus! "+ "Même Level.";
+							gameOverText.text = "Détruire: " +per.ToString("n0")+"%. "+ "Nécessiter: "+shortfall.ToString("n0")+"% plus.\n" + "Détruisez plus! "+ "Même Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="German")
 						{
-							gameOverText.text = "Zerstören: " +per.ToString("n0")+"%. "+ "Benötigen: "+temp.ToString("n0")+"% mehr.\n" + "Zerstören mehr! "+ "Dasselbe Level.";
+							gameOverText.text = "Zerstören: " +per.ToString("n0")+"%. "+ "Benötigen: "+shortfall.ToString("n0")+"% mehr.\n" + "Zerstören mehr! "+ "Dasselbe Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="Spanish")
 						{
-							gameOverText.text = "Destruir: " +per.ToString("n0")+"%. "+ "Necesitar: "+temp.ToString("n0")+"% más.\n" + "Destruye más! "+ "Mismo Level.";
+							gameOverText.text = "Destruir: " +per.ToString("n0")+"%. "+ "Necesitar: "+shortfall.ToString("n0")+"% más.\n" + "Destruye más! "+ "Mismo Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="Russian")
 						{
-							gameOverText.text = "уничтожить: " +per.ToString("n0")+"%. "+ "Нужно: "+temp.ToString("n0")+"% больше.\n" + "уничтожить более! "+ "Тот же Level.";
+							gameOverText.text = "уничтожить: " +per.ToString("n0")+"%. "+ "Нужно: "+shortfall.ToString("n0")+"% больше.\n" + "уничтожить более! "+ "Тот же Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="Portuguese")
 						{
-							gameOverText.text = "Destruição: " +per.ToString("n0")+"%. "+ "Necessidade: "+temp.ToString("n0")+"% mais.\n" + "Destruir mais! "+ "Mesmo Level.";
+							gameOverText.text = "Destruição: " +per.ToString("n0")+"%. "+ "Necessidade: "+shortfall.ToString("n0")+"% mais.\n" + "Destruir mais! "+ "Mesmo Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="Thai")
 						{
-							gameOverText.text = "การทำลาย: " +per.ToString("n0")+"%. "+ "จำเป็นต้อง: "+temp.ToString("n0")+"% มากกว่า.\n" + "ทำลายมากขึ้น! "+ "เหมือนกัน Level.";
+							gameOverText.text = "การทำลาย: " +per.ToString("n0")+"%. "+ "จำเป็นต้อง: "+shortfall.ToString("n0")+"% มากกว่า.\n" + "ทำลายมากขึ้น! "+ "เหมือนกัน Level.";
 						}
 						else if(Application.systemLanguage.ToString()=="Indonesian")
 						{
-							gameOverText.text = "Penghancuran: " +per.ToString("n0")+"%. "+ "Perlu: "+temp.ToString("n0")+"% lebih.\n" + "Hancurkan lebih banyak! "+ "Sama Level.";
+							gameOverText.text = "Penghancuran: " +per.ToString("n0")+"%. "+ "Perlu: "+shortfall.ToString("n0")+"% lebih.\n" + "Hancurkan lebih banyak! "+ "Sama Level.";
 						}
 						else
 						{
-							gameOverText.text = "Destruction: " +per.ToString("n0")+"%. "+ "Need: "+temp.ToString("n0")+"% more.\n" + "Destroy more! "+ "Same Level.";
+							gameOverText.text = "Destruction: " +per.ToString("n0")+"%. "+ "Need: "+shortfall.ToString("n0")+"% more.\n" + "Destroy more! "+ "Same Level.";
 						}
 				}
 			}
@@ -407,7 +404,7 @@ public class GameController : MonoBehaviour
 
 	void CreateShip()
 	{
-			nho = Time.time;
+			respawnTime = Time.time;
 		// The clone is made from whatever object tagged "Player" still exists. If none is found,
 		// no ship appears but count has already been decremented.
 		GameObject ship = GameObject.FindWithTag("Player");
@@ -429,138 +426,138 @@ public class GameController : MonoBehaviour
 		void LevelControl()
 		{
 				Mover mover = hazards[randomNumber].gameObject.GetComponent<Mover>();
-				EnemyWeaponController en2 = hazards[randomNumber].gameObject.GetComponent<EnemyWeaponController>();
-				EnemyWeaponContro en = hazards[randomNumber].gameObject.GetComponent<EnemyWeaponContro>();
-				EnemyWeap3Shot en3 = hazards[randomNumber].gameObject.GetComponent<EnemyWeap3Shot>();
+				EnemyWeaponController weapon = hazards[randomNumber].gameObject.GetComponent<EnemyWeaponController>();
+				EnemyWeaponContro delayedWeapon = hazards[randomNumber].gameObject.GetComponent<EnemyWeaponContro>();
+				EnemyWeap3Shot threeShotWeapon = hazards[randomNumber].gameObject.GetComponent<EnemyWeap3Shot>();
 
 
-			// Levels with no case for en or en3 leave whatever values an earlier level wrote onto
-			// that prefab.
+			// Levels with no case for delayedWeapon or threeShotWeapon leave whatever values an
+			// earlier level wrote onto that prefab.
 			switch (lev) {
 			case 1:
 				mover.speed = -1.5f;
 				spawnWait = 1.5f;
-				if(en2!=null)
-				{en2.fireRate = 2f;}
+				if(weapon!=null)
+				{weapon.fireRate = 2f;}
 				break;
 
 			case 2:
 				mover.speed = -1.5f;
 				spawnWait = 1.5f;
-				if(en2!=null)
-				{en2.fireRate = 2f;}
-				if(en!=null)
-				{en.delay = 1f;}
+				if(weapon!=null)
+				{weapon.fireRate = 2f;}
+				if(delayedWeapon!=null)
+				{delayedWeapon.delay = 1f;}
 				break;
 
 			case 3:
 				mover.speed = -1.5f;
 				spawnWait = 1.5f;
-				if(en2!=null)
-				{en2.fireRate = 1.75f;}
-				if(en!=null)
-				{en.delay = 1f;}
+				if(weapon!=null)
+				{weapon.fireRate = 1.75f;}
+				if(delayedWeapon!=null)
+				{delayedWeapon.delay = 1f;}
 				break;
 
 			case 4:
 				mover.speed = -1.5f;
 				spawnWait = 1.5f;
-				if(en2!=null)
-				{en2.fireRate = 1.5f;}
-				if(en!=null)
-				{en.delay = 1f;}
+				if(weapon!=null)
+				{weapon.fireRate = 1.5f;}
+				if(delayedWeapon!=null)
+				{delayedWeapon.delay = 1f;}
 				break;
 
 			case 5:
 				mover.speed = -2f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 1.25f;}
-				if(en!=null)
-				{en.delay = 1f;}
+				if(weapon!=null)
+				{weapon.fireRate = 1.25f;}
+				if(delayedWeapon!=null)
+				{delayedWeapon.delay = 1f;}
 				break;
 
 			case 6:
 				mover.speed = -2f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 1.25f;}
-				if(en!=null)
-				{en.delay = 1f;}
+				if(weapon!=null)
+				{weapon.fireRate = 1.25f;}
+				if(delayedWeapon!=null)
+				{delayedWeapon.delay = 1f;}
 				break;
 			
 			case 7:
 				mover.speed = -2f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 1f;}
-				if(en!=null)
-				{en.delay = 1f;}
-				if(en3!=null)
-				{en3.fireRate = 1f;}
+				if(weapon!=null)
+				{weapon.fireRate = 1f;}
+				if(delayedWeapon!=null)
+				{delayedWeapon.delay = 1f;}
+				if(threeShotWeapon!=null)
+				{threeShotWeapon.fireRate = 1f;}
 				break;
 
 			case 8:
 				mover.speed = -2f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 1f;}
-				if(en!=null)
-				{en.delay = 1f;}
+				if(weapon!=null)
+				{weapon.fireRate = 1f;}
+				if(delayedWeapon!=null)
+				{delayedWeapon.delay = 1f;}
 				break;
 
 			case 9:
 				mover.speed = -2.3f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 1f;}
+				if(weapon!=null)
+				{weapon.fireRate = 1f;}
 				break;
 
 			case 10:
 				mover.speed = -2.3f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 0.91f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.91f;}
+				if(delayedWeapon!=null)
 				{
-						en.delay = 0;
-						en.fireRate = 0.9f;
+						delayedWeapon.delay = 0;
+						delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 11:
 				mover.speed = -2.3f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 0.91f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.91f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 12:
 				mover.speed = -2.5f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 0.91f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.91f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 13:
 				mover.speed = -2.8f;
 				spawnWait = 1f;
-				if(en2!=null)
-				{en2.fireRate = 0.91f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.91f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 
 				break;
@@ -568,161 +565,161 @@ public class GameController : MonoBehaviour
 			case 14:
 				mover.speed = -3.0f;
 				spawnWait = 0.9f;
-				if(en2!=null)
-				{en2.fireRate = 0.91f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.91f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 15:
 				mover.speed = -3.2f;
 				spawnWait = 0.9f;
-				if(en2!=null)
-				{en2.fireRate = 0.91f;}
-				if(en3!=null)
-					{en3.fireRate = 0.9f;}
+				if(weapon!=null)
+				{weapon.fireRate = 0.91f;}
+				if(threeShotWeapon!=null)
+					{threeShotWeapon.fireRate = 0.9f;}
 
-				if(en!=null)
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 16:
 				mover.speed = -3.4f;
 				spawnWait = 0.8f;
-				if(en2!=null)
-				{en2.fireRate = 0.91f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.91f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 17:
 				mover.speed = -3.6f;
 				spawnWait = 0.8f;
-				if(en2!=null)
-				{en2.fireRate = 0.9f;}
+				if(weapon!=null)
+				{weapon.fireRate = 0.9f;}
 				break;
 
 			case 18:
 				mover.speed = -3.6f;
 				spawnWait = 0.8f;
-				if(en2!=null)
-				{en2.fireRate = 0.9f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.9f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 19:
 				mover.speed = -3.8f;
 				spawnWait = 0.7f;
-				if(en2!=null)
-				{en2.fireRate = 0.9f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.9f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 20:
 				mover.speed = -3.8f;
 				spawnWait = 0.7f;
-				if(en2!=null)
-				{en2.fireRate = 0.9f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.9f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 21:
 				mover.speed = -4f;
 				spawnWait = 0.7f;
-				if(en2!=null)
-				{en2.fireRate = 0.9f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.9f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 22:
 				mover.speed = -4f;
 				spawnWait = 0.7f;	
-				if(en2!=null)
-				{en2.fireRate = 0.9f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.9f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 23:
 				mover.speed = -4.2f;
 				spawnWait = 0.6f;	
-				if(en2!=null)
-				{en2.fireRate = 0.9f;}
-				if(en3!=null)
-				{en3.fireRate = 0.9f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.9f;}
+				if(threeShotWeapon!=null)
+				{threeShotWeapon.fireRate = 0.9f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 24:
 				mover.speed = -4.2f;
 				spawnWait = 0.6f;	
-				if(en2!=null)
-				{en2.fireRate = 0.9f;}
+				if(weapon!=null)
+				{weapon.fireRate = 0.9f;}
 				break;
 
 			case 25:
 				mover.speed = -4.4f;
 				spawnWait = 0.6f;	
-				if(en2!=null)
-				{en2.fireRate = 0.8f;}
+				if(weapon!=null)
+				{weapon.fireRate = 0.8f;}
 				break;
 
 			case 26:
 				mover.speed = -4.4f;
 				spawnWait = 0.6f;	
-				if(en2!=null)
-				{en2.fireRate = 0.8f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.8f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 27:
 				mover.speed = -4.6f;
 				spawnWait = 0.6f;
-				if(en2!=null)
-				{en2.fireRate = 0.8f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.8f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
-				if(en3!=null)
-				{en3.fireRate = 0.9f;}
+				if(threeShotWeapon!=null)
+				{threeShotWeapon.fireRate = 0.9f;}
 				
 				
 				break;
@@ -730,41 +727,41 @@ public class GameController : MonoBehaviour
 			case 28:
 				mover.speed = -4.6f;
 				spawnWait = 0.6f;	
-				if(en2!=null)
-				{en2.fireRate = 0.75f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.75f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 29:
 				mover.speed = -4.8f;
 				spawnWait = 0.6f;	
-				if(en2!=null)
-				{en2.fireRate = 0.7f;}
-				if(en!=null)
+				if(weapon!=null)
+				{weapon.fireRate = 0.7f;}
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 				break;
 
 			case 30:
 				mover.speed = -4.8f;
 				spawnWait = 0.6f;	
-				if(en2!=null)
-				{en2.fireRate = 0.6f;}
+				if(weapon!=null)
+				{weapon.fireRate = 0.6f;}
 
-				if(en!=null)
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
 
-				if(en3!=null)
-				{en3.fireRate = 0.9f;}
+				if(threeShotWeapon!=null)
+				{threeShotWeapon.fireRate = 0.9f;}
 				break;
 				
 				
@@ -772,25 +769,25 @@ public class GameController : MonoBehaviour
 			case 31:
 				mover.speed = -5f;
 				spawnWait = 0.5f;	
-				if(en2!=null)
-				{en2.fireRate = 0.6f;}
+				if(weapon!=null)
+				{weapon.fireRate = 0.6f;}
 
-				if(en!=null)
+				if(delayedWeapon!=null)
 				{
-					en.delay = 0;
-					en.fireRate = 0.9f;
+					delayedWeapon.delay = 0;
+					delayedWeapon.fireRate = 0.9f;
 				}
-				if(en3!=null)
-				{en3.fireRate = 0.9f;}
+				if(threeShotWeapon!=null)
+				{threeShotWeapon.fireRate = 0.9f;}
 				break;
 
 			case 32:
 				mover.speed = -5f;
 				spawnWait = 0.5f;	
-				if(en2!=null)
-				{en2.fireRate = 0.6f;}
-				if(en3!=null)
-				{en3.fireRate = 0.9f;}
+				if(weapon!=null)
+				{weapon.fireRate = 0.6f;}
+				if(threeShotWeapon!=null)
+				{threeShotWeapon.fireRate = 0.9f;}
 				break;
 
 			case 33:
@@ -818,200 +815,200 @@ public class GameController : MonoBehaviour
 				switch(lev)
 				{
 						case 1:
-							temp = 4;
-				templow =0;
+							hazardMax = 4;
+				hazardMin =0;
 							setScreen1();
 				break;
 
 					case 2:
-				templow =0;
-							temp = 5;
+				hazardMin =0;
+							hazardMax = 5;
 				setScreen1();
 							break;
 
 					case 3:
-				templow =0;
-							temp = 6;
+				hazardMin =0;
+							hazardMax = 6;
 				setScreen2();
 							break;
 				
 					case 4:
-				templow =0;
-							temp = 7;
+				hazardMin =0;
+							hazardMax = 7;
 				setScreen2();
 							break;
 
 					case 5:
-				templow =0;
-							temp = 8;
+				hazardMin =0;
+							hazardMax = 8;
 				setScreen2();
 							break;
 
 					case 6:
-				templow =0;
-							temp = 9;
+				hazardMin =0;
+							hazardMax = 9;
 				setScreen3();
 							break;
 
 					case 7:
-				templow =0;
-							temp = 10;
+				hazardMin =0;
+							hazardMax = 10;
 				setScreen3();
 							break;
 
 					case 8:
-				templow =3;
-							temp = 5;
+				hazardMin =3;
+							hazardMax = 5;
 				setScreen3();
 							break;
 
 					case 9:
-				temp = 4;
-				templow =0;
+				hazardMax = 4;
+				hazardMin =0;
 				setScreen1();
 							break;
 					
 					case 10:
-				templow =0;
-							temp = 5;
+				hazardMin =0;
+							hazardMax = 5;
 				setScreen1();
 							break;
 					
 					case 11:
-				templow =0;
-							temp = 6;
+				hazardMin =0;
+							hazardMax = 6;
 				setScreen2();
 							break;
 				
 					case 12:
-				templow =0;
-							temp = 7;
+				hazardMin =0;
+							hazardMax = 7;
 				setScreen2();
 							break;
 				
 					case 13:
-				templow =0;
-							temp =8;
+				hazardMin =0;
+							hazardMax =8;
 				setScreen2();
 							break;
 				
 					case 14:
-				templow =0;
-							temp = 9;
+				hazardMin =0;
+							hazardMax = 9;
 				setScreen3();
 							break;
 				
 					case 15:
-				templow =0;
-							temp = 10;
+				hazardMin =0;
+							hazardMax = 10;
 				setScreen3();
 							break;
 
 					case 16:
-				templow =5;
-							temp = 7;
+				hazardMin =5;
+							hazardMax = 7;
 				setScreen3();
 							break;
 
 					case 17:
-				temp = 4;
-				templow =0;
+				hazardMax = 4;
+				hazardMin =0;
 				setScreen1();
 							break;
 					
 					case 18:
-				templow =0;
-							temp = 5;
+				hazardMin =0;
+							hazardMax = 5;
 				setScreen1();
 							break;
 					
 					case 19:
-				templow =0;
-							temp = 6;
+				hazardMin =0;
+							hazardMax = 6;
 				setScreen2();
 							break;
 				
 					case 20:
-				templow =0;
-							temp = 7;
+				hazardMin =0;
+							hazardMax = 7;
 				setScreen2();
 							break;
 				
 					case 21:
-				templow =0;
-							temp = 8;
+				hazardMin =0;
+							hazardMax = 8;
 				setScreen2();
 							break;
 				
 					case 22:
-				templow =0;
-							temp = 9;
+				hazardMin =0;
+							hazardMax = 9;
 				setScreen3();
 							break;
 				
 					case 23:
-				templow =0;
-							temp = 10;
+				hazardMin =0;
+							hazardMax = 10;
 				setScreen3();
 							break;
 
 					case 24:
-				templow =6;
-							temp = 9;
+				hazardMin =6;
+							hazardMax = 9;
 				setScreen3();
 							break;
 
 					case 25:
-				temp = 4;
-				templow =0;
+				hazardMax = 4;
+				hazardMin =0;
 				setScreen1();
 							break;
 					
 					case 26:
-				templow =0;
-							temp = 5;
+				hazardMin =0;
+							hazardMax = 5;
 				setScreen1();
 							break;
 					
 					case 27:
-				templow =0;
-							temp = 10;
+				hazardMin =0;
+							hazardMax = 10;
 				setScreen2();
 							break;
 				
 					case 28:
-				templow =0;
-							temp =7;
+				hazardMin =0;
+							hazardMax =7;
 				setScreen2();
 							break;
 				
 					case 29:
-				templow =0;
-							temp = 8;
+				hazardMin =0;
+							hazardMax = 8;
 				setScreen2();
 							break;
 				
 					case 30:
-				templow =0;
-							temp = 10;
+				hazardMin =0;
+							hazardMax = 10;
 				setScreen3();
 							break;
 				
 					case 31:
-				templow =0;
-							temp = 10;
+				hazardMin =0;
+							hazardMax = 10;
 				setScreen3();
 							break;
 
 					case 32:
-				templow =7;
-							temp = 10;
+				hazardMin =7;
+							hazardMax = 10;
 				setScreen3();
 							break;
 
 					case 33:
-				temp = 3;
-				templow =0;
+				hazardMax = 3;
+				hazardMin =0;
 				setScreen3();
 						// On reaching level 33 the high score is saved and the next scene start is
 						// treated as a fresh game.
@@ -1033,8 +1030,8 @@ public class GameController : MonoBehaviour
 				}
 				// Int Random.Range excludes the upper bound: level 8 gives 3..4, level 16 gives
 				// 5..6, level 33 gives 0..2. For levels outside 1..33 the default case leaves
-				// templow and temp from the previous call.
-				randomNumber = Random.Range (templow, temp);
+				// hazardMin and hazardMax from the previous call.
+				randomNumber = Random.Range (hazardMin, hazardMax);
 		}
 		
 		void setScreen1()

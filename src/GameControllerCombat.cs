@@ -21,12 +21,12 @@ public class GameControllerCombat : MonoBehaviour
 	private bool restart;
 	private bool Over;
 	int destroy;
-	int temp;
-	int templow;
+	int hazardMax;
+	int hazardMin;
 
-	float skip;
+	float restartTime;
 	bool once;
-	float nho;
+	float respawnTime;
 
 	string nameOfFile = "Sp_Hi_Scodiem";
 	int highScore;
@@ -84,9 +84,8 @@ public class GameControllerCombat : MonoBehaviour
 
             Application.LoadLevel (0);
 		}
-		// nho holds the last respawn time, so hits within 4 seconds of a respawn cost no extra
-		// ship.
-		if (Time.time - nho > 4)
+		// Hits within 4 seconds of a respawn cost no extra ship.
+		if (Time.time - respawnTime > 4)
 		{
 			once = false;
 		}
@@ -183,14 +182,14 @@ public class GameControllerCombat : MonoBehaviour
 	/// </summary>
 	void CreateShip()
 	{
-		nho = Time.time; 
-		GameObject m = GameObject.FindWithTag("Player");
+		respawnTime = Time.time; 
+		GameObject ship = GameObject.FindWithTag("Player");
 		Vector3 spawnPosition = new Vector3(0, 0, 0);
 		Quaternion spawnRotation = Quaternion.identity;
 
-		if (m != null) 
+		if (ship != null) 
 		{ 
-			Instantiate (m, spawnPosition, spawnRotation);
+			Instantiate (ship, spawnPosition, spawnRotation);
 		}
 
 	}
