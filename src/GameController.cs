@@ -169,7 +169,7 @@ public class GameController : MonoBehaviour
 				// destroy counts only kills reported through addScore with more than 5 points, so
 				// the percentage is kills of that kind over hazardCount. For example, 19 of 20
 				// gives 95 and levels up, 18 of 20 gives 90 and shows "need 5% more".
-				per= ((float)destroy/(float)hazardCount)*100f;
+				per= ((float)destroy/hazardCount)*100f;
 				// Round before the 95 and 100 comparisons so the shown percentage and the pass
 				// check agree; per is then capped at 100 because destroy can exceed hazardCount.
 				per = System.Math.Round(per);
@@ -328,9 +328,7 @@ public class GameController : MonoBehaviour
 			// reached by passing loads scene index 2 with keepWeapon set.
 			if(per>=95)
 			{
-					int some;
-					some = lev%4;
-					if(some==0)
+					if(lev%4==0)
 					{
 						PlayerController.keepWeapon=true;
 						Application.LoadLevel(2);
@@ -388,7 +386,7 @@ public class GameController : MonoBehaviour
 							PlayerPrefs.Save();
 						}
 					
-					gameOverText.text = @changeLanguage.TranslateGameOver();
+					gameOverText.text = changeLanguage.TranslateGameOver();
 					Over = true;
 					firstState=false;
 				PlayerController.keepWeapon=false;
