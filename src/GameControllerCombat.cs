@@ -30,14 +30,14 @@ public class GameControllerCombat : MonoBehaviour
 
 	string nameOfFile = "Sp_Hi_Scodiem";
 	int highScore;
-	int Number; 
+	int hazardNumber; 
 	public static bool toLeave;
 
 	Translate changeLanguage;
 
 	/// <summary>
 	/// ChooseNumber must run before StartCoroutine, because the coroutine's spawn loop runs at
-	/// once, before its first yield, and reads Number.
+	/// once, before its first yield, and reads hazardNumber.
 	/// </summary>
 	void Start ()      
 	{
@@ -100,15 +100,15 @@ public class GameControllerCombat : MonoBehaviour
 
 
 	/// <summary>
-	/// Spawns hazardCount copies of hazards[Number], all at once at the origin. A count of 0 spawns
-	/// none.
+	/// Spawns hazardCount copies of hazards[hazardNumber], all at once at the origin. A count of 0
+	/// spawns none.
 	/// </summary>
 	IEnumerator SpawnWaves()
 	{
 		for (int i = 0; i < hazardCount; i++)
 		{
 
-			GameObject hazard = hazards [Number];
+			GameObject hazard = hazards [hazardNumber];
 
 			Vector3 spawnPosition = new Vector3(0, 0, 0);
 			Quaternion spawnRotation = Quaternion.identity;
@@ -204,31 +204,31 @@ public class GameControllerCombat : MonoBehaviour
 		switch (GameController.lev) 
 		{
 		case 4:
-			Number = 0;
+			hazardNumber = 0;
 			break;
 		case 8:
-			Number = 1;
+			hazardNumber = 1;
 			break;
 		case 12:
-			Number = 2;
+			hazardNumber = 2;
 			break;
 		case 16:
-			Number = 3;
+			hazardNumber = 3;
 			break;
 		case 20:
-			Number = 4;
+			hazardNumber = 4;
 			break;
 		case 24:
-			Number = 5;
+			hazardNumber = 5;
 			break;
 		case 28:
-			Number = 6;
+			hazardNumber = 6;
 			break;
 		case 32:
-			Number = 7;
+			hazardNumber = 7;
 			break;
 		default:
-			Number = 0;
+			hazardNumber = 0;
 			break;
 
 		}

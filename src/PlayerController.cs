@@ -70,8 +70,8 @@ public class PlayerController : MonoBehaviour
 
 		if(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
 		{
-			Vector2 v2 = Input.GetTouch(0).deltaPosition;
-			movement = new Vector3(v2.x, 0.0f, v2.y);
+			Vector2 delta = Input.GetTouch(0).deltaPosition;
+			movement = new Vector3(delta.x, 0.0f, delta.y);
 			GetComponent<Rigidbody>().velocity = Vector3.ClampMagnitude(movement, 6.0f) *speed* TouchAdj.remSpeed;
 		}
 		else
